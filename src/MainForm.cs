@@ -448,6 +448,7 @@ namespace ShelfLabelCreator
         /// A class, so it is passed by reference to PeekMessage. The field order follows the native
         /// message layout, and pt stands for the two ints of the point.
         /// </summary>
+        [StructLayout(LayoutKind.Sequential)]
         internal class MSG
         {
 
