@@ -48,6 +48,13 @@ namespace ShelfLabelCreator.Tests
             return (T)form.Controls.Find(name, true)[0];
         }
 
+        private void TypeLabel()
+        {
+            Find<TextBox>("textBox_barcode").Text = "12345";
+            Find<TextBox>("textBox_item").Text = "Milk";
+            Find<TextBox>("textBox_price").Text = "0.99";
+        }
+
         /// <summary>
         /// A key press as it reaches the focused text box, which hands it to the form first since
         /// the form has KeyPreview.
@@ -102,9 +109,7 @@ namespace ShelfLabelCreator.Tests
         public void TypingFillsThePreview()
         {
             Open();
-            Find<TextBox>("textBox_barcode").Text = "12345";
-            Find<TextBox>("textBox_item").Text = "Milk";
-            Find<TextBox>("textBox_price").Text = "0.99";
+            TypeLabel();
             Assert.AreEqual("12345", Find<Label>("lbl_barcode").Text);
             Assert.AreEqual("Milk", Find<Label>("lbl_item").Text);
             Assert.AreEqual("0.99", Find<Label>("lbl_price").Text);
@@ -129,9 +134,7 @@ namespace ShelfLabelCreator.Tests
         public void CreateLabelPrintsPreviewAndPaddedBarcode()
         {
             Open();
-            Find<TextBox>("textBox_barcode").Text = "12345";
-            Find<TextBox>("textBox_item").Text = "Milk";
-            Find<TextBox>("textBox_price").Text = "0.99";
+            TypeLabel();
             Application.DoEvents();
 
             Find<Button>("button_create_shelflabel").PerformClick();
@@ -148,9 +151,7 @@ namespace ShelfLabelCreator.Tests
         public void NewLabelClearsFieldsAndPreview()
         {
             Open();
-            Find<TextBox>("textBox_barcode").Text = "12345";
-            Find<TextBox>("textBox_item").Text = "Milk";
-            Find<TextBox>("textBox_price").Text = "0.99";
+            TypeLabel();
             Find<Label>("lbl_date").Text = "";
 
             Find<Button>("button_new").PerformClick();
