@@ -66,7 +66,11 @@ namespace Calib.PrinterLibNet
             while (File.Exists(Terminal.File("label-" + n + ".txt")))
                 n++;
             if (picture != null)
+            {
                 picture.Save(Terminal.File("label-" + n + ".png"), ImageFormat.Png);
+                picture.Dispose();
+                picture = null;
+            }
             File.WriteAllText(Terminal.File("label-" + n + ".txt"), job.ToString());
             job = null;
             return Success;
