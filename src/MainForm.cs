@@ -109,7 +109,7 @@ namespace ShelfLabelCreator
 
                     // Space-filled strings serve as output buffers of fixed length: 255 for data,
                     // 2 for code id, 3 each for length and options.
-                    string  Data = new String(' ', 255);
+                    string  Data = new String(' ', BufferSize);
                     string  CodeId = new String(' ', 2);
                     string  CodeLength = new String(' ', 3);
                     string  CodeOptions = new String(' ', 3);
