@@ -78,8 +78,7 @@ namespace ShelfLabelCreator
             // form of the barcode is hidden.
             lbl_barcode.Visible = false;
 
-            DateTime datetime = System.DateTime.Now;
-            lbl_date.Text = datetime.ToShortDateString(); 		
+            lbl_date.Text = DateTime.Now.ToShortDateString();
                
             // Runs last, after the form's text and trigger codes are set; any failure only shows a
             // message and the form still opens.
@@ -151,8 +150,7 @@ namespace ShelfLabelCreator
             lbl_item.Text = "";
             textBox_price.Text = "";
             lbl_price.Text = "";
-            DateTime datetime = System.DateTime.Now;
-            lbl_date.Text = datetime.ToShortDateString();  
+            lbl_date.Text = DateTime.Now.ToShortDateString();
         }
 
         private void checkBox_enable_barcode_CheckStateChanged(object sender, System.EventArgs e)
@@ -319,9 +317,8 @@ namespace ShelfLabelCreator
         private string GetType (string pCodeID)
         {
             string codeTypeName = "";
-            string codeTypeID = pCodeID;
 
-            switch (codeTypeID)
+            switch (pCodeID)
             {
                 case "A ":
                     codeTypeName = "Australian Postal"; break;
