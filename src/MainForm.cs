@@ -189,7 +189,7 @@ namespace ShelfLabelCreator
             // Short codes are zero-padded on the left to 13 digits, e.g. "12345" becomes
             // "0000000012345"; a longer code is left as is.
             string barcode = textBox_barcode.Text.PadLeft(13, '0');
-            IntPtr wnd = panel_selflabel.Handle;
+            IntPtr wnd = panel_shelflabel.Handle;
             
             // Each printer failure only shows a message; the later steps still run.
             if (Calib.PrinterLibNet.Api.PRNOpen() != 0) 
@@ -476,7 +476,7 @@ namespace ShelfLabelCreator
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.CheckBox checkBox_enable_barcode;
         private System.Windows.Forms.Button button_create_shelflabel;
-        private System.Windows.Forms.Panel panel_selflabel;
+        private System.Windows.Forms.Panel panel_shelflabel;
         private System.Windows.Forms.TextBox textBox_barcode;
         private System.Windows.Forms.TextBox textBox_price;
         private System.Windows.Forms.TextBox textBox_item;
@@ -517,7 +517,7 @@ namespace ShelfLabelCreator
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
             this.checkBox_enable_barcode = new System.Windows.Forms.CheckBox();
             this.button_create_shelflabel = new System.Windows.Forms.Button();
-            this.panel_selflabel = new System.Windows.Forms.Panel();
+            this.panel_shelflabel = new System.Windows.Forms.Panel();
             this.lbl_date = new System.Windows.Forms.Label();
             this.lbl_barcode = new System.Windows.Forms.Label();
             this.lbl_price = new System.Windows.Forms.Label();
@@ -533,7 +533,7 @@ namespace ShelfLabelCreator
             this.label_price = new System.Windows.Forms.Label();
             this.label_shelflabel = new System.Windows.Forms.Label();
             this.mainMenu1 = new System.Windows.Forms.MainMenu();
-            this.panel_selflabel.SuspendLayout();
+            this.panel_shelflabel.SuspendLayout();
             this.panel_barcode.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -557,16 +557,16 @@ namespace ShelfLabelCreator
             this.button_create_shelflabel.Text = "Create label";
             this.button_create_shelflabel.Click += new System.EventHandler(this.button_create_shelflabel_Click);
             // 
-            // panel_selflabel
+            // panel_shelflabel
             // 
-            this.panel_selflabel.BackColor = System.Drawing.SystemColors.Window;
-            this.panel_selflabel.Controls.Add(this.lbl_date);
-            this.panel_selflabel.Controls.Add(this.lbl_barcode);
-            this.panel_selflabel.Controls.Add(this.lbl_price);
-            this.panel_selflabel.Controls.Add(this.lbl_item);
-            this.panel_selflabel.Location = new System.Drawing.Point(9, 131);
-            this.panel_selflabel.Name = "panel_selflabel";
-            this.panel_selflabel.Size = new System.Drawing.Size(213, 49);
+            this.panel_shelflabel.BackColor = System.Drawing.SystemColors.Window;
+            this.panel_shelflabel.Controls.Add(this.lbl_date);
+            this.panel_shelflabel.Controls.Add(this.lbl_barcode);
+            this.panel_shelflabel.Controls.Add(this.lbl_price);
+            this.panel_shelflabel.Controls.Add(this.lbl_item);
+            this.panel_shelflabel.Location = new System.Drawing.Point(9, 131);
+            this.panel_shelflabel.Name = "panel_shelflabel";
+            this.panel_shelflabel.Size = new System.Drawing.Size(213, 49);
             // 
             // lbl_date
             // 
@@ -682,7 +682,7 @@ namespace ShelfLabelCreator
             this.BackColor = System.Drawing.Color.DodgerBlue;
             this.ClientSize = new System.Drawing.Size(238, 270);
             this.Controls.Add(this.panel_barcode);
-            this.Controls.Add(this.panel_selflabel);
+            this.Controls.Add(this.panel_shelflabel);
             this.Controls.Add(this.textBox_price);
             this.Controls.Add(this.label_price);
             this.Controls.Add(this.textBox_item);
@@ -701,7 +701,7 @@ namespace ShelfLabelCreator
             this.Text = "ShelfLabelCreator";
             this.Closing += new System.ComponentModel.CancelEventHandler(this.MainForm_Closing);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MainForm_KeyDown);
-            this.panel_selflabel.ResumeLayout(false);
+            this.panel_shelflabel.ResumeLayout(false);
             this.panel_barcode.ResumeLayout(false);
             this.ResumeLayout(false);
 

@@ -139,7 +139,7 @@ namespace ShelfLabelCreator.Tests
 
             Find<Button>("button_create_shelflabel").PerformClick();
             using (Image label = Image.FromFile(Path.Combine(terminalDir, "label-1.png")))
-                Assert.AreEqual(Find<Panel>("panel_selflabel").Size, label.Size);
+                Assert.AreEqual(Find<Panel>("panel_shelflabel").Size, label.Size);
             Assert.AreEqual("0000000012345\n\n\n\n", File.ReadAllText(Path.Combine(terminalDir, "label-1.txt")));
 
             Find<CheckBox>("checkBox_enable_barcode").CheckState = CheckState.Unchecked;
